@@ -150,7 +150,7 @@ namespace ViewAndEditImage
 			cmdRemoveCurrentImage.Enabled = true;
 			cmdRemoveAllImages.Enabled = true;
 
-			if (cmdFact.Enabled) cmdFit.Enabled = false;
+			cmdFit.Enabled = !cmdFact.Enabled;
 			if (!cmdPointer.Enabled) cmdHand.Enabled = true;
 
 			// Switch needs two pages because the dialog preselects the second entry.
@@ -223,9 +223,9 @@ namespace ViewAndEditImage
 		{
 			frmShowImageEditor ofrmShowImageEditor = new frmShowImageEditor();
 			ofrmShowImageEditor.Activate();
-			ofrmShowImageEditor.txtTitle.Text = dynamicDotNetTwainView.ImageEditorWindowTitle;
-			ofrmShowImageEditor.chkImageEditorReadonly.Checked = dynamicDotNetTwainView.ImageEditorIfReadonly;
-			ofrmShowImageEditor.chkImageEnumeratorEnabled.Checked = dynamicDotNetTwainView.ImageEditorIfEnableEnumerator;
+			ofrmShowImageEditor.txtTitle.Text = dynamicDotNetTwainThum.ImageEditorWindowTitle;
+			ofrmShowImageEditor.chkImageEditorReadonly.Checked = dynamicDotNetTwainThum.ImageEditorIfReadonly;
+			ofrmShowImageEditor.chkImageEnumeratorEnabled.Checked = dynamicDotNetTwainThum.ImageEditorIfEnableEnumerator;
 
 			// The settings are applied only on OK, and the editor opens on the thumbnail control.
 			if(ofrmShowImageEditor.ShowDialog(this) == System.Windows.Forms.DialogResult.OK)
@@ -300,8 +300,8 @@ namespace ViewAndEditImage
 				if(ofrmCrop.ShowDialog(this) == System.Windows.Forms.DialogResult.OK)
 				{
 					Clipboard.Clear();
-					dynamicDotNetTwainThum.Crop(dynamicDotNetTwainThum.CurrentImageIndexInBuffer, System.Convert.ToInt32(ofrmCrop.txtLeft.Text), System.Convert.ToInt32(ofrmCrop.txtTop.Text), System.Convert.ToInt32(ofrmCrop.txtRight.Text), System.Convert.ToInt32(ofrmCrop.txtBottom.Text));
 					dynamicDotNetTwainThum.CropToClipboard(dynamicDotNetTwainThum.CurrentImageIndexInBuffer, System.Convert.ToInt32(ofrmCrop.txtLeft.Text), System.Convert.ToInt32(ofrmCrop.txtTop.Text), System.Convert.ToInt32(ofrmCrop.txtRight.Text), System.Convert.ToInt32(ofrmCrop.txtBottom.Text));
+					dynamicDotNetTwainThum.Crop(dynamicDotNetTwainThum.CurrentImageIndexInBuffer, System.Convert.ToInt32(ofrmCrop.txtLeft.Text), System.Convert.ToInt32(ofrmCrop.txtTop.Text), System.Convert.ToInt32(ofrmCrop.txtRight.Text), System.Convert.ToInt32(ofrmCrop.txtBottom.Text));
 					dynamicDotNetTwainView.RemoveAllImages();
 					dynamicDotNetTwainView.LoadDibFromClipboard();
 					Clipboard.Clear();
