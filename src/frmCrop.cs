@@ -107,6 +107,8 @@ namespace ViewAndEditImage
 			// 
 			this.AcceptButton = this.cmdOK;
 			this.CancelButton = this.cmdCancel;
+			this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 12F);
+			this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
 			this.ClientSize = new System.Drawing.Size(162, 160);
 			this.Controls.Add(this.lblLeft);
 			this.Controls.Add(this.lblTop);

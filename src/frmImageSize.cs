@@ -96,6 +96,8 @@ namespace ViewAndEditImage
 			// 
 			this.AcceptButton = this.cmdOK;
 			this.CancelButton = this.cmdCancel;
+			this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 12F);
+			this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
 			this.ClientSize = new System.Drawing.Size(232, 133);
 			this.Controls.Add(this.lblNewWidth);
 			this.Controls.Add(this.lblNewHeight);

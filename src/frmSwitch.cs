@@ -77,6 +77,8 @@ namespace ViewAndEditImage
 			// 
 			this.AcceptButton = this.cmdOK;
 			this.CancelButton = this.cmdCancel;
+			this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 12F);
+			this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
 			this.ClientSize = new System.Drawing.Size(162, 106);
 			this.Controls.Add(this.lblImage1);
 			this.Controls.Add(this.lblImage2);
