@@ -96,14 +96,14 @@ namespace Dynamsoft.DotNet.TWAIN
 
 		public void CopyToClipboard(short index)
 		{
-			if (index >= 0 && index < pages.Count) Clipboard.SetDataObject(new DataObject(Cut(pages[index], new Rectangle(Point.Empty, pages[index].Size))));
+			if (index >= 0 && index < pages.Count) Clipboard.SetDataObject(new DataObject(Copy(pages[index])));
 		}
 
 		public void LoadDibFromClipboard()
 		{
 			IDataObject data = Clipboard.GetDataObject();
 			Bitmap bitmap = data == null ? null : data.GetData(typeof(Bitmap)) as Bitmap;
-			if (bitmap != null && pages.Count < MaxImagesInBuffer) Add(Cut(bitmap, new Rectangle(Point.Empty, bitmap.Size)));
+			if (bitmap != null && pages.Count < MaxImagesInBuffer) Add(Copy(bitmap));
 		}
 
 		public void RemoveImage(short index)
@@ -305,8 +305,11 @@ namespace Dynamsoft.DotNet.TWAIN
 
 		private void Turn(short index, RotateFlipType type)
 		{
-			pages[index].RotateFlip(type);
-			Repaint();
+			// libgdiplus frees memory twice when it turns a 24-bit bitmap that has been drawn on or
+			// painted; a fresh copy turns safely.
+			Bitmap page = Copy(pages[index]);
+			page.RotateFlip(type);
+			Replace(index, page);
 		}
 
 		private void Replace(short index, Bitmap page)
@@ -333,6 +336,11 @@ namespace Dynamsoft.DotNet.TWAIN
 		private static Bitmap Cut(Bitmap page, Rectangle area)
 		{
 			return page.Clone(area, page.PixelFormat);
+		}
+
+		private static Bitmap Copy(Bitmap page)
+		{
+			return Cut(page, new Rectangle(Point.Empty, page.Size));
 		}
 
 		/// <summary>
