@@ -257,6 +257,7 @@ namespace ViewAndEditImage
                 if (ofrmSwitch.cmbImage1.SelectedIndex == ofrmSwitch.cmbImage2.SelectedIndex)
                 {
                     MessageBox.Show("Invalid Operation");
+                    return;
                 }
                 dynamicDotNetTwainThum.SwitchImage(Convert.ToInt16(ofrmSwitch.cmbImage1.SelectedIndex),
                     Convert.ToInt16(ofrmSwitch.cmbImage2.SelectedIndex));
