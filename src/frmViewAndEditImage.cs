@@ -106,8 +106,7 @@ namespace ViewAndEditImage
 			txtTotalImage.Text = Convert.ToString(dynamicDotNetTwainThum.HowManyImagesInBuffer);
 			this.cmdScan.Enabled = true;
 
-			// This 4 must match MaxImagesInBuffer set in the constructor. Change both together.
-			if (dynamicDotNetTwainThum.HowManyImagesInBuffer == 4) this.cmdScan.Enabled = false;
+			if (dynamicDotNetTwainThum.HowManyImagesInBuffer == dynamicDotNetTwainThum.MaxImagesInBuffer) this.cmdScan.Enabled = false;
 
 			// With an empty buffer, only Scan stays enabled, and the method returns before the
 			// rules below.
